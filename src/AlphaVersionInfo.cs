@@ -43,7 +43,7 @@ namespace Versioning.NetModel
         public static Boolean ValidVersionNumber(String VersionNumber, out String ErrorMessage)
         {
             ErrorMessage = null;
-            if (String.IsNullOrWhiteSpace(VersionNumber) || !Regex.IsMatch(VersionNumber, @"[0-9]{1}.[0-9]{1}.[0-9]{1}.[0-9]{1}"))
+            if (String.IsNullOrWhiteSpace(VersionNumber) || !Regex.IsMatch(VersionNumber, @"[0-9]+\.[0-9]+\.[0-9]+\.[0-9]+"))
             {
                 ErrorMessage = "Invalid version number. Accepted format: {Major}.{Minor}.{Patch}.{Revision}";
                 return false;

@@ -28,6 +28,8 @@ namespace Versioning.NetModel.Tests
         [Theory]
         [InlineData("1.2.3.4", true)]
         [InlineData("v1.2.3.4-beta", true)]
+        [InlineData("1.22.3.4", true)]
+        [InlineData("1x2x3x4", false)]
         [InlineData(null, false)]
         [InlineData("", false)]
         [InlineData("   ", false)]
